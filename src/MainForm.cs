@@ -1,0 +1,203 @@
+public sealed partial class MainForm : System.Windows.Forms.Form
+{
+    private int number1;
+    private int number2;
+    private string text1;
+    private string text2;
+    private string text3;
+    private string text4;
+    private string text5;
+    private string text6;
+    private string text7;
+    private string text8;
+    private string text9;
+    private string text10;
+    private string text11;
+    private bool flag;
+    private System.Windows.Forms.TextBox editTextBox;
+    private System.Windows.Forms.ComboBox editComboBox;
+    private string text12;
+    private string text13;
+    private int number3;
+
+    public MainForm()
+    {
+        InitializeFields(ref text3, ref text4, ref text5, ref text6, ref text7, ref text8, ref text9, ref text10, ref text11, ref number3);
+        InitializeForm();
+    }
+
+    private void button1_Click(object sender, System.EventArgs e)
+    {
+        Bridge.yq().bip(Bridge.yr(), "Ai5X1NK'![", new object[] { this, sender, e });
+    }
+
+    private void Step1()
+    {
+        Bridge.yq().bip(Bridge.yr(), "--2..NK'![", new object[] { this });
+    }
+
+    private void Step2()
+    {
+        Bridge.yq().bip(Bridge.yr(), ":Vi*QNK'![", new object[] { this });
+    }
+
+    private void Step3()
+    {
+        Bridge.yq().bip(Bridge.yr(), "Fl/7@NK'![", new object[] { this });
+    }
+
+    private void Step4()
+    {
+        Bridge.yq().bip(Bridge.yr(), "o%/q`NK'![", new object[] { this });
+    }
+
+    private void Step5()
+    {
+        Bridge.yq().bip(Bridge.yr(), "nC*GZNK'![", new object[] { this });
+    }
+
+    private int Compute(int a)
+    {
+        return (int)Bridge.yq().apm(Bridge.yr(), "ekD-cNK'![", new object[] { this, a });
+    }
+
+    private void Step6()
+    {
+        Bridge.yq().bip(Bridge.yr(), "XmM11NK'![", new object[] { this });
+    }
+
+    private void Step7()
+    {
+        Bridge.yq().bip(Bridge.yr(), "`TE5BNK'![", new object[] { this });
+    }
+
+    private void Step8()
+    {
+        Bridge.yq().bip(Bridge.yr(), "POacqNK'![", new object[] { this });
+    }
+
+    private void button2_Click(object sender, System.EventArgs e)
+    {
+        Bridge.yq().bip(Bridge.yr(), "rA9RrNK'![", new object[] { this, sender, e });
+    }
+
+    private void button3_Click(object sender, System.EventArgs e)
+    {
+        Bridge.yq().bip(Bridge.yr(), "#WIg*NK'![", new object[] { this, sender, e });
+    }
+
+    private void button4_Click(object sender, System.EventArgs e)
+    {
+        Bridge.yq().bip(Bridge.yr(), "=#Q,#NK'![", new object[] { this, sender, e });
+    }
+
+    private void button5_Click(object sender, System.EventArgs e)
+    {
+        Bridge.yq().bip(Bridge.yr(), "Z7q?#NK'![", new object[] { this, sender, e });
+    }
+
+    private void BalloonNo_Click(object sender, System.EventArgs e)
+    {
+        Bridge.yq().bip(Bridge.yr(), ")`*P9NK'![", new object[] { this, sender, e });
+    }
+
+    private void AgkFrmNewEdit_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
+    {
+        Bridge.yq().bip(Bridge.yr(), "WDAS9NK'![", new object[] { this, sender, e });
+    }
+
+    private void dg_report_CellClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+    {
+        Bridge.yq().bip(Bridge.yr(), "N)#FpNK'![", new object[] { this, sender, e });
+    }
+
+    private void column_cWidth_Validating(object sender, System.Windows.Forms.DataGridViewDataErrorEventArgs e)
+    {
+        Bridge.yq().bip(Bridge.yr(), "10K[!NK'![", new object[] { this, sender, e });
+    }
+
+    protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, System.Windows.Forms.Keys keyData)
+    {
+        object[] args = new object[] { this, msg, keyData };
+        try
+        {
+            return (bool)Bridge.yq().apm(Bridge.yr(), "", args);
+        }
+        finally
+        {
+            msg = (System.Windows.Forms.Message)args[1];
+        }
+    }
+
+    private string FormatBalloonNo(string balloonNo)
+    {
+        return (string)Bridge.yq().apm(Bridge.yr(), "q.btONK'![", new object[] { this, balloonNo });
+    }
+
+    private void addKeyHandlerOnAllControls(int a)
+    {
+        Bridge.yq().bip(Bridge.yr(), "ct/9!NK'![", new object[] { this, a });
+    }
+
+    private void valueChange(object sender, System.Windows.Forms.DataGridViewEditingControlShowingEventArgs e)
+    {
+        Bridge.yq().bip(Bridge.yr(), "Jod!6NK'![", new object[] { this, sender, e });
+    }
+
+    private void column_cWidth_CellValueChanged(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+    {
+        Bridge.yq().bip(Bridge.yr(), "mn&S$NK'![", new object[] { this, sender, e });
+    }
+
+    private void dg_report_CellValidating(object sender, System.Windows.Forms.DataGridViewCellValidatingEventArgs e)
+    {
+        Bridge.yq().bip(Bridge.yr(), "?B'u+NK'![", new object[] { this, sender, e });
+    }
+
+    private void dg_report_CellEndEdit(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+    {
+        Bridge.yq().bip(Bridge.yr(), "f1M*bNK'![", new object[] { this, sender, e });
+    }
+
+    private void HandleIndex(int a)
+    {
+        Bridge.yq().bip(Bridge.yr(), "n9^4WNK'![", new object[] { this, a });
+    }
+
+    protected override void Dispose(bool a)
+    {
+        Bridge.yq().bip(Bridge.yr(), "6&:P^NK'![", new object[] { this, a });
+    }
+
+    private void InitializeComponent()
+    {
+        Bridge.yq().bip(Bridge.yr(), "K+sB-NK'![", new object[] { this });
+    }
+
+    private static void InitializeFields(ref string a, ref string b, ref string c, ref string d, ref string e, ref string f, ref string g, ref string h, ref string i, ref int j)
+    {
+        object[] args = new object[] { a, b, c, d, e, f, g, h, i, j };
+        try
+        {
+            Bridge.yq().bip(Bridge.yr(), "\\Bg4sNK'![", args);
+        }
+        finally
+        {
+            a = (string)args[0];
+            b = (string)args[1];
+            c = (string)args[2];
+            d = (string)args[3];
+            e = (string)args[4];
+            f = (string)args[5];
+            g = (string)args[6];
+            h = (string)args[7];
+            i = (string)args[8];
+            j = (int)args[9];
+        }
+    }
+
+    private void InitializeForm()
+    {
+        Bridge.yq().bip(Bridge.yr(), "%*jopNK'![", new object[] { this });
+    }
+}
