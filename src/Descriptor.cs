@@ -1,0 +1,4 @@
+internal abstract class Descriptor
+{
+    public abstract Handle Create();
+}

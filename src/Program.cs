@@ -1,0 +1,8 @@
+internal static class Program
+{
+    [System.STAThread]
+    private static void Main()
+    {
+        System.Windows.Forms.Application.Run(new MainForm());
+    }
+}
