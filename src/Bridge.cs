@@ -37,8 +37,7 @@ internal sealed class Bridge
         return bodies[key](args);
     }
 
-    // Every ColorBox.Init: all ten values unset, one more instance, then its ints
-    // in the order red, green, blue, alpha, left, top, right, bottom; a false bool leaves alpha unset.
+    // Every ColorBox.Init; a false bool leaves alpha unset.
     private static object Init(object[] args)
     {
         ColorBox box = (ColorBox)args[0];

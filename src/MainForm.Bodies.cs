@@ -8,12 +8,13 @@ public sealed partial class MainForm
             new object[] { "report.txt", "\t", "Yes", "No", "D3", "Width must be a whole number from 1 to ", "Enter a report name.", "Report settings", "10", 999 }.CopyTo(args, 0);
             return null;
         };
-        table["%*jopNK'!["] = Body((form, args) =>
+        table["%*jopNK'!["] = Body(form =>
         {
             form.InitializeComponent();
             form.Step1();
+            form.Step2();
         });
-        table["K+sB-NK'!["] = Body((form, args) =>
+        table["K+sB-NK'!["] = Body(form =>
         {
             form.components = new System.ComponentModel.Container();
             form.BindingContext = new System.Windows.Forms.BindingContext();
@@ -21,71 +22,233 @@ public sealed partial class MainForm
             form.Width = 1000;
             form.Height = 400;
             form.FormClosed += form.AgkFrmNewEdit_FormClosed;
-
-            form.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel { Name = "tableLayoutPanel2", Dock = System.Windows.Forms.DockStyle.Top, AutoSize = true, ColumnCount = 3 };
-            form.lb_ZendetiaPath = new System.Windows.Forms.Label { Name = "lb_ZendetiaPath", Text = "Path", AutoSize = true };
-            form.lb_ZendetiaPath_T2 = new System.Windows.Forms.Label { Name = "lb_ZendetiaPath_T2", AutoSize = true };
-            form.nt_ZendetiaNo = new System.Windows.Forms.NumericUpDown { Name = "nt_ZendetiaNo", Maximum = 999, Value = 1 };
+            form.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel { Dock = System.Windows.Forms.DockStyle.Top, AutoSize = true, ColumnCount = 3 };
+            form.tableLayoutPanel2.Controls.AddRange(new System.Windows.Forms.Control[]
+            {
+                form.lb_ZendetiaPath = new System.Windows.Forms.Label { Name = "lb_ZendetiaPath", Text = "Path", AutoSize = true },
+                form.lb_ZendetiaPath_T2 = new System.Windows.Forms.Label { Name = "lb_ZendetiaPath_T2", AutoSize = true },
+                form.nt_ZendetiaNo = new System.Windows.Forms.NumericUpDown { Name = "nt_ZendetiaNo", Maximum = 999, Value = 1 }
+            });
             form.nt_ZendetiaNo.ValueChanged += form.BalloonNo_Click;
-            form.tableLayoutPanel2.Controls.AddRange(new System.Windows.Forms.Control[] { form.lb_ZendetiaPath, form.lb_ZendetiaPath_T2, form.nt_ZendetiaNo });
-
             form.dg_report = new System.Windows.Forms.DataGridView { Name = "dg_report", Dock = System.Windows.Forms.DockStyle.Fill, AllowUserToAddRows = false };
             form.dg_report.Columns.AddRange(
-                Column(form.column_no = new System.Windows.Forms.DataGridViewTextBoxColumn(), "column_no", "No"),
-                Column(form.column_rptName = new System.Windows.Forms.DataGridViewTextBoxColumn(), "column_rptName", "Report name"),
-                Column(form.column_cWidth = new System.Windows.Forms.DataGridViewTextBoxColumn(), "column_cWidth", "Width"),
-                form.column_cop = form.Combo("column_cop", "COP"),
-                form.column_cmp = form.Combo("column_cmp", "CMP"),
-                form.column_lop = form.Combo("column_lop", "LOP"),
-                form.column_lmp = form.Combo("column_lmp", "LMP"),
-                form.column_ttl = form.Combo("column_ttl", "TTL"),
-                form.column_topSpl = form.Combo("column_topSpl", "Top SPL"),
-                form.column_dow = form.Combo("column_dow", "DOW"),
-                form.column_dowWidth = form.Combo("column_dowWidth", "DOW width"));
+                form.column_no = new System.Windows.Forms.DataGridViewTextBoxColumn { HeaderText = "No" },
+                form.column_rptName = new System.Windows.Forms.DataGridViewTextBoxColumn { HeaderText = "Report name" },
+                form.column_cWidth = new System.Windows.Forms.DataGridViewTextBoxColumn { HeaderText = "Width" },
+                form.column_cop = form.Combo("COP"),
+                form.column_cmp = form.Combo("CMP"),
+                form.column_lop = form.Combo("LOP"),
+                form.column_lmp = form.Combo("LMP"),
+                form.column_ttl = form.Combo("TTL"),
+                form.column_topSpl = form.Combo("Top SPL"),
+                form.column_dow = form.Combo("DOW"),
+                form.column_dowWidth = form.Combo("DOW width"));
             form.dg_report.CellClick += form.dg_report_CellClick;
             form.dg_report.DataError += form.column_cWidth_Validating;
             form.dg_report.EditingControlShowing += form.valueChange;
             form.dg_report.CellValueChanged += form.column_cWidth_CellValueChanged;
             form.dg_report.CellValidating += form.dg_report_CellValidating;
             form.dg_report.CellEndEdit += form.dg_report_CellEndEdit;
-
-            form.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel { Name = "tableLayoutPanel1", Dock = System.Windows.Forms.DockStyle.Bottom, AutoSize = true, ColumnCount = 5 };
-            System.Windows.Forms.Button[] buttons = { form.button1 = new System.Windows.Forms.Button(), form.button2 = new System.Windows.Forms.Button(), form.button3 = new System.Windows.Forms.Button(), form.button4 = new System.Windows.Forms.Button(), form.button5 = new System.Windows.Forms.Button() };
-            string[] captions = { "Save (F1)", "Add (F2)", "Delete (F3)", "Up (F4)", "Down (F5)" };
-            System.EventHandler[] clicks = { form.button1_Click, form.button2_Click, form.button3_Click, form.button4_Click, form.button5_Click };
-            for (int i = 0; i < buttons.Length; i++)
+            form.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel { Dock = System.Windows.Forms.DockStyle.Bottom, AutoSize = true, ColumnCount = 5 };
+            form.tableLayoutPanel1.Controls.AddRange(new System.Windows.Forms.Control[]
             {
-                buttons[i].Name = "button" + (i + 1);
-                buttons[i].Text = captions[i];
-                buttons[i].AutoSize = true;
-                buttons[i].Click += clicks[i];
-            }
-            form.tableLayoutPanel1.Controls.AddRange(buttons);
-
+                form.button1 = Button(1, "Save (F1)", form.button1_Click),
+                form.button2 = Button(2, "Add (F2)", form.button2_Click),
+                form.button3 = Button(3, "Delete (F3)", form.button3_Click),
+                form.button4 = Button(4, "Up (F4)", form.button4_Click),
+                form.button5 = Button(5, "Down (F5)", form.button5_Click)
+            });
             form.Controls.AddRange(new System.Windows.Forms.Control[] { form.dg_report, form.tableLayoutPanel2, form.tableLayoutPanel1 });
         });
-        table["6&:P^NK'!["] = Body((form, args) =>
+        table["6&:P^NK'!["] = Body<bool>((form, a) =>
         {
-            if ((bool)args[1])
+            if (a)
             {
                 form.components.Dispose();
             }
-            form.BaseDispose((bool)args[1]);
+            form.BaseDispose(a);
         });
-        table["--2..NK'!["] = Body((form, args) =>
+        table["--2..NK'!["] = Body(form =>
         {
             form.text1 = System.IO.Path.GetFullPath(form.text3);
             form.lb_ZendetiaPath_T2.Text = form.text1;
         });
+        table[":Vi*QNK'!["] = Body(form =>
+        {
+            if (System.IO.File.Exists(form.text1))
+            {
+                string[] lines = System.IO.File.ReadAllLines(form.text1);
+                form.nt_ZendetiaNo.Value = decimal.Parse(lines[0]);
+                for (int i = 1; i < lines.Length; i++)
+                {
+                    form.dg_report.Rows.Add(lines[i].Split(form.text4.ToCharArray()));
+                }
+            }
+        });
+        table["Fl/7@NK'!["] = Body(form =>
+        {
+            form.dg_report.EndEdit();
+            form.flag = true;
+            foreach (System.Windows.Forms.DataGridViewRow row in form.dg_report.Rows)
+            {
+                row.Cells[form.column_rptName.Index].ErrorText = string.IsNullOrEmpty(row.Cells[form.column_rptName.Index].Value as string) ? form.text9 : "";
+                row.Cells[form.column_cWidth.Index].ErrorText = form.IsWidth(row.Cells[form.column_cWidth.Index].Value) ? "" : form.text8 + form.number3;
+                foreach (System.Windows.Forms.DataGridViewCell cell in row.Cells)
+                {
+                    if (form.flag && cell.ErrorText != "")
+                    {
+                        form.flag = false;
+                        form.dg_report.CurrentCell = cell;
+                    }
+                }
+            }
+        });
+        table["o%/q`NK'!["] = Body(form =>
+        {
+            string text = form.nt_ZendetiaNo.Value + "\n";
+            foreach (System.Windows.Forms.DataGridViewRow row in form.dg_report.Rows)
+            {
+                foreach (System.Windows.Forms.DataGridViewCell cell in row.Cells)
+                {
+                    text += cell.Value + (cell.ColumnIndex < row.Cells.Count - 1 ? form.text4 : "\n");
+                }
+            }
+            System.IO.File.WriteAllText(form.text1, text);
+        });
+        table["Ai5X1NK'!["] = table["WDAS9NK'!["] = Body(form =>
+        {
+            form.Step3();
+            if (form.flag)
+            {
+                form.Step4();
+            }
+        });
+        table["nC*GZNK'!["] = Body(form =>
+        {
+            int index = form.dg_report.Rows.Count;
+            form.dg_report.Rows.Add(form.FormatBalloonNo(form.Compute(index).ToString()), "", form.text11, form.text6, form.text6, form.text6, form.text6, form.text6, form.text6, form.text6, form.text6);
+            form.HandleIndex(index);
+        });
+        table["XmM11NK'!["] = Body(form =>
+        {
+            if (form.dg_report.CurrentRow != null)
+            {
+                int index = form.dg_report.CurrentRow.Index;
+                form.dg_report.Rows.RemoveAt(index);
+                form.HandleIndex(System.Math.Min(index, form.dg_report.Rows.Count - 1));
+            }
+        });
+        table["`TE5BNK'!["] = Body(form => form.MoveRow(-1));
+        table["POacqNK'!["] = Body(form => form.MoveRow(1));
+        table["rA9RrNK'!["] = Body(form => form.Step5());
+        table["#WIg*NK'!["] = Body(form => form.Step6());
+        table["=#Q,#NK'!["] = Body(form => form.Step7());
+        table["Z7q?#NK'!["] = Body(form => form.Step8());
+        table["n9^4WNK'!["] = Body<int>((form, index) =>
+        {
+            if (index >= 0 && index < form.dg_report.Rows.Count)
+            {
+                form.dg_report.CurrentCell = form.dg_report.Rows[index].Cells[0];
+            }
+        });
+        table["ekD-cNK'!["] = args => (int)((MainForm)args[0]).nt_ZendetiaNo.Value + (int)args[1];
+        table["q.btONK'!["] = args =>
+        {
+            string text = ((string)args[1]).Trim();
+            int number;
+            return int.TryParse(text, out number) ? number.ToString(((MainForm)args[0]).text7) : text;
+        };
+        table[")`*P9NK'!["] = Body(form =>
+        {
+            foreach (System.Windows.Forms.DataGridViewRow row in form.dg_report.Rows)
+            {
+                row.Cells[form.column_no.Index].Value = form.FormatBalloonNo(form.Compute(row.Index).ToString());
+            }
+        });
+        table["mn&S$NK'!["] = Body<System.Windows.Forms.DataGridViewCellEventArgs>((form, e) =>
+        {
+            if (e.ColumnIndex == form.column_cWidth.Index)
+            {
+                int sum = 0;
+                foreach (System.Windows.Forms.DataGridViewRow row in form.dg_report.Rows)
+                {
+                    int width;
+                    int.TryParse(row.Cells[e.ColumnIndex].Value as string, out width);
+                    sum += width;
+                }
+                form.Text = form.text10 + " (" + sum + ")";
+            }
+        });
+        table["Jod!6NK'!["] = Body<System.Windows.Forms.DataGridViewEditingControlShowingEventArgs>((form, e) =>
+        {
+            form.editTextBox = e.Control as System.Windows.Forms.TextBox;
+            form.editComboBox = e.Control as System.Windows.Forms.ComboBox;
+            if (form.editTextBox != null)
+            {
+                form.editTextBox.KeyPress -= form.DigitsOnly;
+                form.editTextBox.KeyPress += form.DigitsOnly;
+            }
+        });
+        table["?B'u+NK'!["] = Body<System.Windows.Forms.DataGridViewCellValidatingEventArgs>((form, e) =>
+        {
+            if (e.ColumnIndex == form.column_cWidth.Index && !form.IsWidth(e.FormattedValue))
+            {
+                form.Refuse(e.ColumnIndex, e.RowIndex, e);
+            }
+        });
+        table["10K[!NK'!["] = Body<System.Windows.Forms.DataGridViewDataErrorEventArgs>((form, e) => form.Refuse(e.ColumnIndex, e.RowIndex, e));
+        table["f1M*bNK'!["] = Body<System.Windows.Forms.DataGridViewCellEventArgs>((form, e) =>
+        {
+            System.Windows.Forms.DataGridViewCell cell = form.dg_report[e.ColumnIndex, e.RowIndex];
+            cell.ErrorText = "";
+            if (e.ColumnIndex == form.column_no.Index)
+            {
+                cell.Value = form.FormatBalloonNo(System.Convert.ToString(cell.Value));
+            }
+        });
     }
 
-    private static System.Func<object[], object> Body(System.Action<MainForm, object[]> body)
+    private static System.Func<object[], object> Body(System.Action<MainForm> body)
+    {
+        return Body<object>((form, last) => body(form));
+    }
+
+    private static System.Func<object[], object> Body<T>(System.Action<MainForm, T> body)
     {
         return args =>
         {
-            body((MainForm)args[0], args);
+            body((MainForm)args[0], (T)args[args.Length - 1]);
             return null;
         };
+    }
+
+    private bool IsWidth(object value)
+    {
+        int width;
+        return int.TryParse(value as string, out width) && width >= 1 && width <= this.number3;
+    }
+
+    private void MoveRow(int step)
+    {
+        System.Windows.Forms.DataGridViewRow row = this.dg_report.CurrentRow;
+        if (row != null && row.Index + step >= 0 && row.Index + step < this.dg_report.Rows.Count)
+        {
+            int index = row.Index + step;
+            this.dg_report.Rows.Remove(row);
+            this.dg_report.Rows.Insert(index, row);
+            this.HandleIndex(index);
+        }
+    }
+
+    private void Refuse(int column, int row, System.ComponentModel.CancelEventArgs e)
+    {
+        this.dg_report[column, row].ErrorText = this.text8 + this.number3;
+        e.Cancel = true;
+    }
+
+    private void DigitsOnly(object sender, System.Windows.Forms.KeyPressEventArgs e)
+    {
+        e.Handled = this.dg_report.CurrentCell.ColumnIndex == this.column_cWidth.Index && !char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar);
     }
 
     private void BaseDispose(bool a)
@@ -93,16 +256,16 @@ public sealed partial class MainForm
         base.Dispose(a);
     }
 
-    private static T Column<T>(T column, string name, string header) where T : System.Windows.Forms.DataGridViewColumn
+    private static System.Windows.Forms.Button Button(int number, string text, System.EventHandler click)
     {
-        column.Name = name;
-        column.HeaderText = header;
-        return column;
+        System.Windows.Forms.Button button = new System.Windows.Forms.Button { Name = "button" + number, Text = text, AutoSize = true };
+        button.Click += click;
+        return button;
     }
 
-    private System.Windows.Forms.DataGridViewComboBoxColumn Combo(string name, string header)
+    private System.Windows.Forms.DataGridViewComboBoxColumn Combo(string header)
     {
-        System.Windows.Forms.DataGridViewComboBoxColumn column = Column(new System.Windows.Forms.DataGridViewComboBoxColumn(), name, header);
+        System.Windows.Forms.DataGridViewComboBoxColumn column = new System.Windows.Forms.DataGridViewComboBoxColumn { HeaderText = header };
         column.Items.AddRange(this.text5, this.text6);
         return column;
     }

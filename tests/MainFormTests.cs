@@ -2,9 +2,10 @@ public sealed class MainFormTests : System.IDisposable
 {
     private readonly string folder = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName())).FullName;
     private MainForm form;
+    private System.Windows.Forms.DataGridView grid;
 
-    // Starts the window as Program does, in a new folder that holds the given report.txt, if any.
-    private T Start<T>(string name, string file = null) where T : System.Windows.Forms.Control
+    // Starts the window as Program does, in a new folder with the given report.txt, then clicks Add.
+    private void Start(string file, int adds)
     {
         System.Environment.CurrentDirectory = this.folder;
         if (file != null)
@@ -13,12 +14,45 @@ public sealed class MainFormTests : System.IDisposable
         }
         this.form = new MainForm();
         this.form.Show();
-        return this.Find<T>(name);
+        this.grid = (System.Windows.Forms.DataGridView)this.Find("dg_report");
+        for (int i = 0; i < adds; i++)
+        {
+            this.Click(2);
+        }
     }
 
-    private T Find<T>(string name) where T : System.Windows.Forms.Control
+    private System.Windows.Forms.Control Find(string name)
     {
-        return (T)this.form.Controls.Find(name, true)[0];
+        return this.form.Controls.Find(name, true)[0];
+    }
+
+    private void Click(int button)
+    {
+        ((System.Windows.Forms.Button)this.Find("button" + button)).PerformClick();
+    }
+
+    // Types into a cell as a user does; false when the grid keeps the edit open.
+    private bool Type(int column, int row, string text)
+    {
+        this.grid.CurrentCell = this.grid[column, row];
+        this.grid.BeginEdit(true);
+        this.grid.EditingControl.Text = text;
+        return this.grid.EndEdit();
+    }
+
+    private static string Row(string no, string name)
+    {
+        return no + "\t" + name + "\t10\tNo\tNo\tNo\tNo\tNo\tNo\tNo\tNo";
+    }
+
+    private string Cells(int column)
+    {
+        string cells = "";
+        foreach (System.Windows.Forms.DataGridViewRow row in this.grid.Rows)
+        {
+            cells += row.Cells[column].Value + " ";
+        }
+        return cells + this.grid.CurrentCellAddress;
     }
 
     public void Dispose()
@@ -29,14 +63,69 @@ public sealed class MainFormTests : System.IDisposable
     [Xunit.Fact]
     public void StartShowsTheWindow()
     {
-        System.Windows.Forms.DataGridView grid = this.Start<System.Windows.Forms.DataGridView>("dg_report");
-        Xunit.Assert.Equal("Report settings", this.form.Text);
-        Xunit.Assert.Equal("Path", this.Find<System.Windows.Forms.Label>("lb_ZendetiaPath").Text);
-        Xunit.Assert.Equal(System.IO.Path.Combine(this.folder, "report.txt"), this.Find<System.Windows.Forms.Label>("lb_ZendetiaPath_T2").Text);
-        Xunit.Assert.Equal(1, this.Find<System.Windows.Forms.NumericUpDown>("nt_ZendetiaNo").Value);
-        string[] headers = { "No", "Report name", "Width", "COP", "CMP", "LOP", "LMP", "TTL", "Top SPL", "DOW", "DOW width" };
-        Xunit.Assert.Equal(headers, System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<System.Windows.Forms.DataGridViewColumn>(grid.Columns), column => column.HeaderText));
-        string[] captions = { "Save (F1)", "Add (F2)", "Delete (F3)", "Up (F4)", "Down (F5)" };
-        Xunit.Assert.Equal(captions, System.Linq.Enumerable.Select(captions, (caption, i) => this.Find<System.Windows.Forms.Button>("button" + (i + 1)).Text));
+        this.Start(null, 0);
+        string shown = this.form.Text;
+        foreach (string name in new string[] { "lb_ZendetiaPath", "lb_ZendetiaPath_T2", "nt_ZendetiaNo", "button1", "button2", "button3", "button4", "button5" })
+        {
+            shown += "|" + this.Find(name).Text;
+        }
+        foreach (System.Windows.Forms.DataGridViewColumn column in this.grid.Columns)
+        {
+            shown += "|" + column.HeaderText;
+        }
+        Xunit.Assert.Equal("Report settings|Path|" + this.folder + "/report.txt|1|Save (F1)|Add (F2)|Delete (F3)|Up (F4)|Down (F5)|No|Report name|Width|COP|CMP|LOP|LMP|TTL|Top SPL|DOW|DOW width", shown);
+    }
+
+    [Xunit.Fact]
+    public void StartLoadsTheReportFile()
+    {
+        this.Start("7\n" + Row("007", "A") + "\n" + Row("008", "B").Replace("No", "Yes") + "\n", 0);
+        Xunit.Assert.Equal("7|A B {X=0,Y=0}|No Yes {X=0,Y=0}", this.Find("nt_ZendetiaNo").Text + "|" + this.Cells(1) + "|" + this.Cells(10));
+    }
+
+    [Xunit.Fact]
+    public void AddThenSaveWritesTheRows()
+    {
+        this.Start(null, 2);
+        this.Type(1, 0, "A");
+        this.Type(1, 1, "B");
+        this.Click(1);
+        Xunit.Assert.Equal(new string[] { "1", Row("001", "A"), Row("002", "B") }, System.IO.File.ReadAllLines("report.txt"));
+    }
+
+    [Xunit.Fact]
+    public void SaveRefusesAnEmptyNameAndABadWidth()
+    {
+        this.Start(null, 2);
+        this.Type(1, 0, "A");
+        this.Click(1);
+        Xunit.Assert.Equal("Enter a report name.A  {X=1,Y=1}", this.grid[1, 1].ErrorText + this.Cells(1));
+        this.grid[1, 1].Value = "B";
+        this.grid[2, 0].Value = "0";
+        this.Click(1);
+        Xunit.Assert.Equal("Width must be a whole number from 1 to 999A B {X=2,Y=0}", this.grid[2, 0].ErrorText + this.grid[1, 1].ErrorText + this.Cells(1));
+        Xunit.Assert.False(System.IO.File.Exists("report.txt"));
+    }
+
+    [Xunit.Fact]
+    public void DeleteUpAndDownMoveTheCurrentRow()
+    {
+        this.Start(null, 2);
+        string shown = "";
+        foreach (int button in new int[] { 5, 4, 4, 5, 3, 3, 3 })
+        {
+            this.Click(button);
+            shown += this.Cells(0) + "|";
+        }
+        Xunit.Assert.Equal("001 002 {X=0,Y=1}|002 001 {X=0,Y=0}|002 001 {X=0,Y=0}|001 002 {X=0,Y=1}|001 {X=0,Y=0}|{X=-1,Y=-1}|{X=-1,Y=-1}|", shown);
+    }
+
+    [Xunit.Fact]
+    public void ClosingWritesTheFile()
+    {
+        this.Start(null, 1);
+        this.Type(1, 0, "A");
+        this.form.Close();
+        Xunit.Assert.Equal(new string[] { "1", Row("001", "A") }, System.IO.File.ReadAllLines("report.txt"));
     }
 }
