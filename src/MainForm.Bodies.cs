@@ -13,6 +13,7 @@ public sealed partial class MainForm
             form.InitializeComponent();
             form.Step1();
             form.Step2();
+            form.addKeyHandlerOnAllControls(5);
         });
         table["K+sB-NK'!["] = Body(form =>
         {
@@ -179,6 +180,13 @@ public sealed partial class MainForm
                 form.Text = form.text10 + " (" + sum + ")";
             }
         });
+        table["N)#FpNK'!["] = Body<System.Windows.Forms.DataGridViewCellEventArgs>((form, e) =>
+        {
+            if (e.RowIndex >= 0 && form.dg_report.CurrentCell is System.Windows.Forms.DataGridViewComboBoxCell && form.dg_report.BeginEdit(false))
+            {
+                form.editComboBox.DroppedDown = true;
+            }
+        });
         table["Jod!6NK'!["] = Body<System.Windows.Forms.DataGridViewEditingControlShowingEventArgs>((form, e) =>
         {
             form.editTextBox = e.Control as System.Windows.Forms.TextBox;
@@ -204,6 +212,49 @@ public sealed partial class MainForm
             if (e.ColumnIndex == form.column_no.Index)
             {
                 cell.Value = form.FormatBalloonNo(System.Convert.ToString(cell.Value));
+            }
+        });
+        table[""] = args =>
+        {
+            MainForm form = (MainForm)args[0];
+            System.Windows.Forms.Message msg = (System.Windows.Forms.Message)args[1];
+            System.Windows.Forms.DataGridViewCell cell = form.dg_report.CurrentCell;
+            if ((System.Windows.Forms.Keys)args[2] != System.Windows.Forms.Keys.Enter || !form.dg_report.ContainsFocus)
+            {
+                bool done = form.BaseProcessCmdKey(ref msg, (System.Windows.Forms.Keys)args[2]);
+                args[1] = msg;
+                return done;
+            }
+            if (cell != null && form.dg_report.EndEdit())
+            {
+                if (cell.ColumnIndex < form.dg_report.ColumnCount - 1)
+                {
+                    form.dg_report.CurrentCell = cell.OwningRow.Cells[cell.ColumnIndex + 1];
+                }
+                else
+                {
+                    form.HandleIndex(cell.RowIndex + 1);
+                }
+            }
+            return true;
+        };
+        table["ct/9!NK'!["] = Body<int>((form, a) =>
+        {
+            System.Collections.Generic.List<System.Windows.Forms.Control> controls = new System.Collections.Generic.List<System.Windows.Forms.Control> { form };
+            for (int i = 0; i < controls.Count; i++)
+            {
+                foreach (System.Windows.Forms.Control control in controls[i].Controls)
+                {
+                    controls.Add(control);
+                    control.KeyDown += (sender, e) =>
+                    {
+                        int button = e.KeyCode - System.Windows.Forms.Keys.F1 + 1;
+                        if (button >= 1 && button <= a)
+                        {
+                            ((System.Windows.Forms.Button)form.Controls.Find("button" + button, true)[0]).PerformClick();
+                        }
+                    };
+                }
             }
         });
     }
@@ -249,6 +300,11 @@ public sealed partial class MainForm
     private void DigitsOnly(object sender, System.Windows.Forms.KeyPressEventArgs e)
     {
         e.Handled = this.dg_report.CurrentCell.ColumnIndex == this.column_cWidth.Index && !char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar);
+    }
+
+    private bool BaseProcessCmdKey(ref System.Windows.Forms.Message msg, System.Windows.Forms.Keys keyData)
+    {
+        return base.ProcessCmdKey(ref msg, keyData);
     }
 
     private void BaseDispose(bool a)

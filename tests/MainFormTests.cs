@@ -31,6 +31,11 @@ public sealed class MainFormTests : System.IDisposable
         ((System.Windows.Forms.Button)this.Find("button" + button)).PerformClick();
     }
 
+    private static void Raise(System.Windows.Forms.Control control, string method, System.EventArgs e)
+    {
+        control.GetType().GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { e });
+    }
+
     // Types into a cell as a user does; false when the grid keeps the edit open.
     private bool Type(int column, int row, string text)
     {
@@ -127,5 +132,55 @@ public sealed class MainFormTests : System.IDisposable
         this.Type(1, 0, "A");
         this.form.Close();
         Xunit.Assert.Equal(new string[] { "1", Row("001", "A") }, System.IO.File.ReadAllLines("report.txt"));
+    }
+
+    [Xunit.Fact]
+    public void BalloonNumbersFollowTheFirstNumber()
+    {
+        this.Start(null, 3);
+        ((System.Windows.Forms.NumericUpDown)this.Find("nt_ZendetiaNo")).Value = 5;
+        Xunit.Assert.Equal("005 006 007 {X=0,Y=2}", this.Cells(0));
+        this.Type(0, 0, " 7 ");
+        this.Type(0, 1, "A1");
+        Xunit.Assert.Equal("007 A1 007 {X=0,Y=1}", this.Cells(0));
+    }
+
+    [Xunit.Fact]
+    public void WidthTakesOnlyOneTo999()
+    {
+        this.Start(null, 2);
+        foreach (string text in new string[] { "abc", "0", "1000" })
+        {
+            Xunit.Assert.False(this.Type(2, 0, text));
+            Xunit.Assert.Equal("Width must be a whole number from 1 to 999", this.grid[2, 0].ErrorText);
+            Xunit.Assert.True(this.grid.IsCurrentCellInEditMode);
+        }
+        Xunit.Assert.True(this.Type(2, 0, "12"));
+        Xunit.Assert.Equal("Report settings (22)", this.form.Text + this.grid[2, 0].ErrorText);
+    }
+
+    [Xunit.Fact]
+    public void EnterMovesToTheNextCellAndF2Adds()
+    {
+        this.Start(null, 2);
+        this.grid.Focus();
+        this.grid.CurrentCell = this.grid[9, 0];
+        for (int i = 0; i < 2; i++)
+        {
+            System.Windows.Forms.Message enter = System.Windows.Forms.Message.Create(this.grid.Handle, 0x100, (System.IntPtr)System.Windows.Forms.Keys.Enter, System.IntPtr.Zero);
+            Xunit.Assert.True(this.grid.PreProcessMessage(ref enter));
+        }
+        Xunit.Assert.Equal("  {X=0,Y=1}", this.Cells(1));
+        Raise(this.Find("button4"), "OnKeyDown", new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.F2));
+        Xunit.Assert.Equal("   {X=0,Y=2}", this.Cells(1));
+    }
+
+    [Xunit.Fact]
+    public void ClickOnAComboCellOpensItsList()
+    {
+        this.Start(null, 1);
+        this.grid.CurrentCell = this.grid[4, 0];
+        Raise(this.grid, "OnCellClick", new System.Windows.Forms.DataGridViewCellEventArgs(4, 0));
+        Xunit.Assert.True(((System.Windows.Forms.ComboBox)this.grid.EditingControl).DroppedDown);
     }
 }
