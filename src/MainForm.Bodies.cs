@@ -19,7 +19,7 @@ public sealed partial class MainForm
         {
             form.components = new System.ComponentModel.Container();
             form.BindingContext = new System.Windows.Forms.BindingContext();
-            form.Text = form.text10;
+            form.Text = form.title;
             form.Width = 1000;
             form.Height = 400;
             form.FormClosed += form.AgkFrmNewEdit_FormClosed;
@@ -71,34 +71,34 @@ public sealed partial class MainForm
         });
         table["--2..NK'!["] = Body(form =>
         {
-            form.text1 = System.IO.Path.GetFullPath(form.text3);
-            form.lb_ZendetiaPath_T2.Text = form.text1;
+            form.path = System.IO.Path.GetFullPath(form.fileName);
+            form.lb_ZendetiaPath_T2.Text = form.path;
         });
         table[":Vi*QNK'!["] = Body(form =>
         {
-            if (System.IO.File.Exists(form.text1))
+            if (System.IO.File.Exists(form.path))
             {
-                string[] lines = System.IO.File.ReadAllLines(form.text1);
+                string[] lines = System.IO.File.ReadAllLines(form.path);
                 form.nt_ZendetiaNo.Value = decimal.Parse(lines[0]);
                 for (int i = 1; i < lines.Length; i++)
                 {
-                    form.dg_report.Rows.Add(lines[i].Split(form.text4.ToCharArray()));
+                    form.dg_report.Rows.Add(lines[i].Split(form.separator.ToCharArray()));
                 }
             }
         });
         table["Fl/7@NK'!["] = Body(form =>
         {
             form.dg_report.EndEdit();
-            form.flag = true;
+            form.valid = true;
             foreach (System.Windows.Forms.DataGridViewRow row in form.dg_report.Rows)
             {
-                row.Cells[form.column_rptName.Index].ErrorText = string.IsNullOrEmpty(row.Cells[form.column_rptName.Index].Value as string) ? form.text9 : "";
-                row.Cells[form.column_cWidth.Index].ErrorText = form.IsWidth(row.Cells[form.column_cWidth.Index].Value) ? "" : form.text8 + form.number3;
+                row.Cells[form.column_rptName.Index].ErrorText = string.IsNullOrEmpty(row.Cells[form.column_rptName.Index].Value as string) ? form.nameError : "";
+                row.Cells[form.column_cWidth.Index].ErrorText = form.IsWidth(row.Cells[form.column_cWidth.Index].Value) ? "" : form.widthError + form.maxWidth;
                 foreach (System.Windows.Forms.DataGridViewCell cell in row.Cells)
                 {
-                    if (form.flag && cell.ErrorText != "")
+                    if (form.valid && cell.ErrorText != "")
                     {
-                        form.flag = false;
+                        form.valid = false;
                         form.dg_report.CurrentCell = cell;
                     }
                 }
@@ -111,15 +111,15 @@ public sealed partial class MainForm
             {
                 foreach (System.Windows.Forms.DataGridViewCell cell in row.Cells)
                 {
-                    text += cell.Value + (cell.ColumnIndex < row.Cells.Count - 1 ? form.text4 : "\n");
+                    text += cell.Value + (cell.ColumnIndex < row.Cells.Count - 1 ? form.separator : "\n");
                 }
             }
-            System.IO.File.WriteAllText(form.text1, text);
+            System.IO.File.WriteAllText(form.path, text);
         });
         table["Ai5X1NK'!["] = table["WDAS9NK'!["] = Body(form =>
         {
             form.Step3();
-            if (form.flag)
+            if (form.valid)
             {
                 form.Step4();
             }
@@ -127,7 +127,7 @@ public sealed partial class MainForm
         table["nC*GZNK'!["] = Body(form =>
         {
             int index = form.dg_report.Rows.Count;
-            form.dg_report.Rows.Add(form.FormatBalloonNo(form.Compute(index).ToString()), "", form.text11, form.text6, form.text6, form.text6, form.text6, form.text6, form.text6, form.text6, form.text6);
+            form.dg_report.Rows.Add(form.FormatBalloonNo(form.Compute(index).ToString()), "", form.newWidth, form.no, form.no, form.no, form.no, form.no, form.no, form.no, form.no);
             form.HandleIndex(index);
         });
         table["XmM11NK'!["] = Body(form =>
@@ -157,7 +157,7 @@ public sealed partial class MainForm
         {
             string text = ((string)args[1]).Trim();
             int number;
-            return int.TryParse(text, out number) ? number.ToString(((MainForm)args[0]).text7) : text;
+            return int.TryParse(text, out number) ? number.ToString(((MainForm)args[0]).balloonNoFormat) : text;
         };
         table[")`*P9NK'!["] = Body(form =>
         {
@@ -177,7 +177,7 @@ public sealed partial class MainForm
                     int.TryParse(row.Cells[e.ColumnIndex].Value as string, out width);
                     sum += width;
                 }
-                form.Text = form.text10 + " (" + sum + ")";
+                form.Text = form.title + " (" + sum + ")";
             }
         });
         table["N)#FpNK'!["] = Body<System.Windows.Forms.DataGridViewCellEventArgs>((form, e) =>
@@ -276,7 +276,7 @@ public sealed partial class MainForm
     private bool IsWidth(object value)
     {
         int width;
-        return int.TryParse(value as string, out width) && width >= 1 && width <= this.number3;
+        return int.TryParse(value as string, out width) && width >= 1 && width <= this.maxWidth;
     }
 
     private void MoveRow(int step)
@@ -293,7 +293,7 @@ public sealed partial class MainForm
 
     private void Refuse(int column, int row, System.ComponentModel.CancelEventArgs e)
     {
-        this.dg_report[column, row].ErrorText = this.text8 + this.number3;
+        this.dg_report[column, row].ErrorText = this.widthError + this.maxWidth;
         e.Cancel = true;
     }
 
@@ -322,7 +322,7 @@ public sealed partial class MainForm
     private System.Windows.Forms.DataGridViewComboBoxColumn Combo(string header)
     {
         System.Windows.Forms.DataGridViewComboBoxColumn column = new System.Windows.Forms.DataGridViewComboBoxColumn { HeaderText = header };
-        column.Items.AddRange(this.text5, this.text6);
+        column.Items.AddRange(this.yes, this.no);
         return column;
     }
 }

@@ -2,27 +2,27 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 {
     private int number1;
     private int number2;
-    private string text1;
+    private string path;
     private string text2;
-    private string text3;
-    private string text4;
-    private string text5;
-    private string text6;
-    private string text7;
-    private string text8;
-    private string text9;
-    private string text10;
-    private string text11;
-    private bool flag;
+    private string fileName;
+    private string separator;
+    private string yes;
+    private string no;
+    private string balloonNoFormat;
+    private string widthError;
+    private string nameError;
+    private string title;
+    private string newWidth;
+    private bool valid;
     private System.Windows.Forms.TextBox editTextBox;
     private System.Windows.Forms.ComboBox editComboBox;
     private string text12;
     private string text13;
-    private int number3;
+    private int maxWidth;
 
     public MainForm()
     {
-        InitializeFields(ref text3, ref text4, ref text5, ref text6, ref text7, ref text8, ref text9, ref text10, ref text11, ref number3);
+        InitializeFields(ref fileName, ref separator, ref yes, ref no, ref balloonNoFormat, ref widthError, ref nameError, ref title, ref newWidth, ref maxWidth);
         InitializeForm();
     }
 
