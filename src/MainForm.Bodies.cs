@@ -11,8 +11,8 @@ public sealed partial class MainForm
         table["%*jopNK'!["] = Body(form =>
         {
             form.InitializeComponent();
-            form.Step1();
-            form.Step2();
+            form.ShowPath();
+            form.LoadFile();
             form.addKeyHandlerOnAllControls(5);
         });
         table["K+sB-NK'!["] = Body(form =>
@@ -118,10 +118,10 @@ public sealed partial class MainForm
         });
         table["Ai5X1NK'!["] = table["WDAS9NK'!["] = Body(form =>
         {
-            form.Step3();
+            form.CheckRows();
             if (form.valid)
             {
-                form.Step4();
+                form.SaveFile();
             }
         });
         table["nC*GZNK'!["] = Body(form =>
@@ -141,10 +141,10 @@ public sealed partial class MainForm
         });
         table["`TE5BNK'!["] = Body(form => form.MoveRow(-1));
         table["POacqNK'!["] = Body(form => form.MoveRow(1));
-        table["rA9RrNK'!["] = Body(form => form.Step5());
-        table["#WIg*NK'!["] = Body(form => form.Step6());
-        table["=#Q,#NK'!["] = Body(form => form.Step7());
-        table["Z7q?#NK'!["] = Body(form => form.Step8());
+        table["rA9RrNK'!["] = Body(form => form.AddRow());
+        table["#WIg*NK'!["] = Body(form => form.DeleteRow());
+        table["=#Q,#NK'!["] = Body(form => form.MoveUp());
+        table["Z7q?#NK'!["] = Body(form => form.MoveDown());
         table["n9^4WNK'!["] = Body<int>((form, index) =>
         {
             if (index >= 0 && index < form.dg_report.Rows.Count)

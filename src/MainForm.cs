@@ -31,27 +31,27 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         Bridge.yq().bip(Bridge.yr(), "Ai5X1NK'![", new object[] { this, sender, e });
     }
 
-    private void Step1()
+    private void ShowPath()
     {
         Bridge.yq().bip(Bridge.yr(), "--2..NK'![", new object[] { this });
     }
 
-    private void Step2()
+    private void LoadFile()
     {
         Bridge.yq().bip(Bridge.yr(), ":Vi*QNK'![", new object[] { this });
     }
 
-    private void Step3()
+    private void CheckRows()
     {
         Bridge.yq().bip(Bridge.yr(), "Fl/7@NK'![", new object[] { this });
     }
 
-    private void Step4()
+    private void SaveFile()
     {
         Bridge.yq().bip(Bridge.yr(), "o%/q`NK'![", new object[] { this });
     }
 
-    private void Step5()
+    private void AddRow()
     {
         Bridge.yq().bip(Bridge.yr(), "nC*GZNK'![", new object[] { this });
     }
@@ -61,17 +61,17 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         return (int)Bridge.yq().apm(Bridge.yr(), "ekD-cNK'![", new object[] { this, a });
     }
 
-    private void Step6()
+    private void DeleteRow()
     {
         Bridge.yq().bip(Bridge.yr(), "XmM11NK'![", new object[] { this });
     }
 
-    private void Step7()
+    private void MoveUp()
     {
         Bridge.yq().bip(Bridge.yr(), "`TE5BNK'![", new object[] { this });
     }
 
-    private void Step8()
+    private void MoveDown()
     {
         Bridge.yq().bip(Bridge.yr(), "POacqNK'![", new object[] { this });
     }
