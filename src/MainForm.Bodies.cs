@@ -30,7 +30,7 @@ public sealed partial class MainForm
                 form.lb_ZendetiaPath_T2 = new System.Windows.Forms.Label { Name = "lb_ZendetiaPath_T2", AutoSize = true },
                 form.nt_ZendetiaNo = new System.Windows.Forms.NumericUpDown { Name = "nt_ZendetiaNo", Maximum = 999, Value = 1 }
             });
-            form.nt_ZendetiaNo.ValueChanged += form.BalloonNo_Click;
+            form.nt_ZendetiaNo.ValueChanged += form.BalloonNo_ValueChanged;
             form.dg_report = new System.Windows.Forms.DataGridView { Name = "dg_report", Dock = System.Windows.Forms.DockStyle.Fill, AllowUserToAddRows = false };
             form.dg_report.Columns.AddRange(
                 form.column_no = new System.Windows.Forms.DataGridViewTextBoxColumn { HeaderText = "No" },
@@ -45,8 +45,8 @@ public sealed partial class MainForm
                 form.column_dow = form.Combo("DOW"),
                 form.column_dowWidth = form.Combo("DOW width"));
             form.dg_report.CellClick += form.dg_report_CellClick;
-            form.dg_report.DataError += form.column_cWidth_Validating;
-            form.dg_report.EditingControlShowing += form.valueChange;
+            form.dg_report.DataError += form.dg_report_DataError;
+            form.dg_report.EditingControlShowing += form.dg_report_EditingControlShowing;
             form.dg_report.CellValueChanged += form.column_cWidth_CellValueChanged;
             form.dg_report.CellValidating += form.dg_report_CellValidating;
             form.dg_report.CellEndEdit += form.dg_report_CellEndEdit;

@@ -96,7 +96,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         Bridge.yq().bip(Bridge.yr(), "Z7q?#NK'![", new object[] { this, sender, e });
     }
 
-    private void BalloonNo_Click(object sender, System.EventArgs e)
+    private void BalloonNo_ValueChanged(object sender, System.EventArgs e)
     {
         Bridge.yq().bip(Bridge.yr(), ")`*P9NK'![", new object[] { this, sender, e });
     }
@@ -111,7 +111,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         Bridge.yq().bip(Bridge.yr(), "N)#FpNK'![", new object[] { this, sender, e });
     }
 
-    private void column_cWidth_Validating(object sender, System.Windows.Forms.DataGridViewDataErrorEventArgs e)
+    private void dg_report_DataError(object sender, System.Windows.Forms.DataGridViewDataErrorEventArgs e)
     {
         Bridge.yq().bip(Bridge.yr(), "10K[!NK'![", new object[] { this, sender, e });
     }
@@ -139,7 +139,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         Bridge.yq().bip(Bridge.yr(), "ct/9!NK'![", new object[] { this, a });
     }
 
-    private void valueChange(object sender, System.Windows.Forms.DataGridViewEditingControlShowingEventArgs e)
+    private void dg_report_EditingControlShowing(object sender, System.Windows.Forms.DataGridViewEditingControlShowingEventArgs e)
     {
         Bridge.yq().bip(Bridge.yr(), "Jod!6NK'![", new object[] { this, sender, e });
     }
