@@ -127,8 +127,8 @@ public sealed partial class MainForm
         table["nC*GZNK'!["] = Body(form =>
         {
             int index = form.dg_report.Rows.Count;
-            form.dg_report.Rows.Add(form.FormatBalloonNo(form.Compute(index).ToString()), "", form.newWidth, form.no, form.no, form.no, form.no, form.no, form.no, form.no, form.no);
-            form.HandleIndex(index);
+            form.dg_report.Rows.Add(form.FormatBalloonNo(form.BalloonNo(index).ToString()), "", form.newWidth, form.no, form.no, form.no, form.no, form.no, form.no, form.no, form.no);
+            form.SelectRow(index);
         });
         table["XmM11NK'!["] = Body(form =>
         {
@@ -136,7 +136,7 @@ public sealed partial class MainForm
             {
                 int index = form.dg_report.CurrentRow.Index;
                 form.dg_report.Rows.RemoveAt(index);
-                form.HandleIndex(System.Math.Min(index, form.dg_report.Rows.Count - 1));
+                form.SelectRow(System.Math.Min(index, form.dg_report.Rows.Count - 1));
             }
         });
         table["`TE5BNK'!["] = Body(form => form.MoveRow(-1));
@@ -163,7 +163,7 @@ public sealed partial class MainForm
         {
             foreach (System.Windows.Forms.DataGridViewRow row in form.dg_report.Rows)
             {
-                row.Cells[form.column_no.Index].Value = form.FormatBalloonNo(form.Compute(row.Index).ToString());
+                row.Cells[form.column_no.Index].Value = form.FormatBalloonNo(form.BalloonNo(row.Index).ToString());
             }
         });
         table["mn&S$NK'!["] = Body<System.Windows.Forms.DataGridViewCellEventArgs>((form, e) =>
@@ -233,7 +233,7 @@ public sealed partial class MainForm
                 }
                 else
                 {
-                    form.HandleIndex(cell.RowIndex + 1);
+                    form.SelectRow(cell.RowIndex + 1);
                 }
             }
             return true;
@@ -287,7 +287,7 @@ public sealed partial class MainForm
             int index = row.Index + step;
             this.dg_report.Rows.Remove(row);
             this.dg_report.Rows.Insert(index, row);
-            this.HandleIndex(index);
+            this.SelectRow(index);
         }
     }
 

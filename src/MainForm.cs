@@ -56,7 +56,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         Bridge.yq().bip(Bridge.yr(), "nC*GZNK'![", new object[] { this });
     }
 
-    private int Compute(int a)
+    private int BalloonNo(int a)
     {
         return (int)Bridge.yq().apm(Bridge.yr(), "ekD-cNK'![", new object[] { this, a });
     }
@@ -159,7 +159,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         Bridge.yq().bip(Bridge.yr(), "f1M*bNK'![", new object[] { this, sender, e });
     }
 
-    private void HandleIndex(int a)
+    private void SelectRow(int a)
     {
         Bridge.yq().bip(Bridge.yr(), "n9^4WNK'![", new object[] { this, a });
     }
