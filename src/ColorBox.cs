@@ -14,7 +14,7 @@ internal sealed class ColorBox
 
     static ColorBox()
     {
-        Bridge.yq().bip(Bridge.yr(), "YWRl*NK'![", (object[])null);
+        Bridge.yq().bip(Bridge.yr(), "YWRl*NK'![", null);
     }
 
     public int Red()
